@@ -1,0 +1,10 @@
+/*
+ * Sample result that carries a single integer value.
+ */
+namespace Pelmenia.Dash.TaskService.Samples
+{
+    public class SampleDto
+    {
+        public int Value { get; set; }
+    }
+}
