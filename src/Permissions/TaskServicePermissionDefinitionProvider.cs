@@ -23,13 +23,11 @@ namespace Pelmenia.Dash.TaskService.Permissions
             // below.
             taskServiceGroup.AddPermission(TaskServicePermissions.Task.Default, L("Permission:TaskService:Default"), multiTenancySide: MultiTenancySides.Both, isEnabled: true).AddChild(TaskServicePermissions.Task.Create, multiTenancySide: MultiTenancySides.Both, isEnabled: true);
 
-            // Despite its name, taskFileGroup holds a permission definition, not a group, so
-            // AddChild nests the permissions under TaskFile.Default.
-            var taskFileGroup = taskServiceGroup.AddPermission(TaskServicePermissions.TaskFile.Default, L("Permission:TaskFile:Default"), multiTenancySide: MultiTenancySides.Both, isEnabled: true);
+            var taskFilePermission = taskServiceGroup.AddPermission(TaskServicePermissions.TaskFile.Default, L("Permission:TaskFile:Default"), multiTenancySide: MultiTenancySides.Both, isEnabled: true);
 
-            taskFileGroup.AddChild(TaskServicePermissions.TaskFile.Create, L("Permission:TaskFile:Create"), multiTenancySide: MultiTenancySides.Both, isEnabled: true);
-            taskFileGroup.AddChild(TaskServicePermissions.TaskFile.Update, L("Permission:TaskFile:Edit"), multiTenancySide: MultiTenancySides.Both, isEnabled: true);
-            taskFileGroup.AddChild(TaskServicePermissions.TaskFile.Delete, L("Permission:TaskFile:Delete"), multiTenancySide: MultiTenancySides.Both, isEnabled: true);
+            taskFilePermission.AddChild(TaskServicePermissions.TaskFile.Create, L("Permission:TaskFile:Create"), multiTenancySide: MultiTenancySides.Both, isEnabled: true);
+            taskFilePermission.AddChild(TaskServicePermissions.TaskFile.Update, L("Permission:TaskFile:Edit"), multiTenancySide: MultiTenancySides.Both, isEnabled: true);
+            taskFilePermission.AddChild(TaskServicePermissions.TaskFile.Delete, L("Permission:TaskFile:Delete"), multiTenancySide: MultiTenancySides.Both, isEnabled: true);
 
 
         }
