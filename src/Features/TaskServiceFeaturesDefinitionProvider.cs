@@ -15,9 +15,9 @@ namespace Pelmenia.Dash.TaskService.Features
     {
         public override void Define(IFeatureDefinitionContext context)
         {
-            var myGroup = context.AddGroup(TaskServiceFeatures.GroupName);
+            var taskServiceGroup = context.AddGroup(TaskServiceFeatures.GroupName);
 
-            myGroup.AddFeature(
+            taskServiceGroup.AddFeature(
                 TaskServiceFeatures.Task.Default,
                 defaultValue: "false",
                 displayName: L("Task"),
